@@ -453,7 +453,12 @@ namespace DrawTools.CustomControl
                 {
                     textBox1.SelectedText = "";
                 }
-                else if (char.IsDigit((char)keyData))
+                else if (keyData == (Keys.Shift | Keys.D5))
+                {
+                    // '%' goes on to textBox1_KeyPress, which lets one in.
+                    return false;
+                }
+                else if (keyData >= Keys.D0 && keyData <= Keys.D9)
                 {
                     textBox1.SelectedText = ((char)keyData).ToString();
                 }

@@ -114,7 +114,6 @@ namespace DrawTools
             this.button_Exit.TabIndex = 1;
             this.button_Exit.Text = "Exit";
             this.button_Exit.UseVisualStyleBackColor = false;
-            this.button_Exit.Click += new System.EventHandler (this.button_Share_Click);
             // 
             // FormWindowSelector
             // 

@@ -287,6 +287,9 @@ namespace DrawTools
 
         private void FormWindowSelector_Load(object sender, EventArgs e)
         {
+            // Mono reports the first item's selection before the list has a handle, when it
+            // counts no selected item, so the Share button follows the selection again here.
+            listView_Windows_ItemSelectionChanged(this, null);
         }
 
         public IntPtr GetSelectedHWnd()

@@ -16,13 +16,10 @@ namespace DrawTools.CustomControl
 
         public PopupControlHost(Control content)
         {
-            Size size = content.Size;
-
             // The content keeps its own font, so that the drop-down's font does not rescale it.
             content.Font = content.Font;
             this._content = content;
             this._host = new ToolStripControlHost(content);
-            this._content.Size = size;
             this._host.AutoSize = false;
             this._host.Margin = Padding.Empty;
             this._host.Padding = Padding.Empty;

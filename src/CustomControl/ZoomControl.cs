@@ -463,7 +463,7 @@ namespace DrawTools.CustomControl
                     textBox1.SelectedText = ((char)keyData).ToString();
                 }
 
-	            // Returning true marks every key sent to the box as handled, so only the branches
+	            // Returning true marks every other key sent to the box as handled, so only the branches
 	            // above change the box, and its default key handling never runs.
 	            return true;
             }

@@ -93,31 +93,38 @@ namespace DrawTools
         {
             base.OnMouseMove(e);
 
-            if (this._shape != null && this._shape.Image == null)
-            {
-                // The freehand line keeps every point; the other tools only the press and the
-                // current point.
-                if (this._shape.Tool != DrawToolType.Polygon && this._shape.Points.Count > 1)
-                {
-                    this._shape.Points.RemoveAt(1);
-                }
-
-                this._shape.Points.Add(e.Location);
-                this.Invalidate();
-            }
+            this.AddPoint(e.Location);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left && this._shape != null)
             {
-                this.OnMouseMove(e);
+                this.AddPoint(e.Location);
                 this._shapes.Add(this._shape);
                 this._shape = null;
                 this.Invalidate();
             }
 
             base.OnMouseUp(e);
+        }
+
+        /// <summary>
+        /// The freehand line keeps every point of the drag; the other tools only the press and the
+        /// current point, and a stamp only the press.
+        /// </summary>
+        private void AddPoint(Point point)
+        {
+            if (this._shape != null && this._shape.Image == null)
+            {
+                if (this._shape.Tool != DrawToolType.Polygon && this._shape.Points.Count > 1)
+                {
+                    this._shape.Points.RemoveAt(1);
+                }
+
+                this._shape.Points.Add(point);
+                this.Invalidate();
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -66,6 +66,11 @@ namespace DrawTools.CustomControl
 
             if (this._changeRegion && this._content.Region != null)
             {
+                if (this.Region != null)
+                {
+                    this.Region.Dispose();
+                }
+
                 this.Region = this._content.Region.Clone();
             }
         }

@@ -11,7 +11,7 @@ namespace DrawTools
     /// </summary>
     public class DrawArea : Control
     {
-        public enum DrawToolType { Polygon, Rectangle, Ellipse, Line, ImageOK, ImageCancel };
+        public enum DrawToolType { Polygon, Rectangle, Circle, Ellipse, Line, ImageOK, ImageCancel };
 
         private class Shape
         {
@@ -174,6 +174,12 @@ namespace DrawTools
                         }
                         g.DrawRectangle(pen, box);
                         break;
+                    case DrawToolType.Circle:
+                        // A square on the press point, as wide as the drag's longer side, towards
+                        // the current point.
+                        int side = Math.Max(box.Width, box.Height);
+                        box = new Rectangle(b.X < a.X ? a.X - side : a.X, b.Y < a.Y ? a.Y - side : a.Y, side, side);
+                        goto case DrawToolType.Ellipse;
                     case DrawToolType.Ellipse:
                         if (shape.Filled)
                         {

@@ -64,6 +64,9 @@ namespace DrawTools
                 case DrawArea.DrawToolType.Rectangle:
                     this.toolControl.ActiveType = ToolControl.ToolType.ToolRect1 + fill;
                     break;
+                case DrawArea.DrawToolType.Circle:
+                    this.toolControl.ActiveType = ToolControl.ToolType.ToolCircle1 + fill;
+                    break;
                 case DrawArea.DrawToolType.Ellipse:
                     this.toolControl.ActiveType = ToolControl.ToolType.ToolEllipse1 + fill;
                     break;

@@ -377,6 +377,32 @@ namespace DrawTools.CustomControl
                     m_form.drawArea.ActiveTool = DrawArea.DrawToolType.Rectangle;
                 }
             }
+            else if (sender.Equals(toolStripButton_Circle1))
+            {
+                if (m_form != null)
+                {
+                    m_form.drawArea.DrawFilled = false;
+                    m_form.drawArea.ActiveTool = DrawArea.DrawToolType.Circle;
+                }
+            }
+            else if (sender.Equals(toolStripButton_Circle2))
+            {
+                if (m_form != null)
+                {
+                    m_form.drawArea.DrawFilled = true;
+                    m_form.drawArea.FillColor = Color.FromArgb(128, m_form.drawArea.FillColor);
+                    m_form.drawArea.ActiveTool = DrawArea.DrawToolType.Circle;
+                }
+            }
+            else if (sender.Equals(toolStripButton_Circle3))
+            {
+                if (m_form != null)
+                {
+                    m_form.drawArea.DrawFilled = true;
+                    m_form.drawArea.FillColor = Color.FromArgb(255, m_form.drawArea.FillColor);
+                    m_form.drawArea.ActiveTool = DrawArea.DrawToolType.Circle;
+                }
+            }
             else if (sender.Equals(toolStripButton_Ellipse1))
             {
                 if (m_form != null)

@@ -36,6 +36,12 @@ namespace DrawTools.Tests
                 Assert.Equal(outline, Pixel(form, 250, 60));
                 Assert.Equal(White, Pixel(form, 203, 13));
 
+                // The circle is as wide as the drag's longer side, so it reaches below the drag.
+                Ui.Pick(form, "toolStripButton_Circle3");
+                Ui.Drag(form.drawArea, new Point(600, 10), new Point(700, 60));
+                Assert.Equal(outline, Pixel(form, 650, 100));
+                Assert.Equal(White, Pixel(form, 603, 13));
+
                 Ui.Pick(form, "toolStripButton_Free3");
                 Ui.Drag(form.drawArea, new Point(400, 10), new Point(500, 10), new Point(500, 110), new Point(400, 110));
                 Assert.Equal(outline, Pixel(form, 450, 60));

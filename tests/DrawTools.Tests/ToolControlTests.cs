@@ -49,6 +49,12 @@ namespace DrawTools.Tests
                 Assert.Equal(255, form.drawArea.FillColor.A);
                 Assert.Equal(ToolControl.ToolType.ToolBrush1, tools.ActiveType);
 
+                Ui.Pick(form, "toolStripButton_Circle2");
+                Assert.Equal(DrawArea.DrawToolType.Circle, form.drawArea.ActiveTool);
+                Assert.True(form.drawArea.DrawFilled);
+                Assert.Equal(128, form.drawArea.FillColor.A);
+                Assert.Equal(ToolControl.ToolType.ToolCircle2, tools.ActiveType);
+
                 Ui.Pick(form, "toolStripButton_Ellipse2");
                 Assert.Equal(DrawArea.DrawToolType.Ellipse, form.drawArea.ActiveTool);
                 Assert.Equal(ToolControl.ToolType.ToolEllipse2, tools.ActiveType);

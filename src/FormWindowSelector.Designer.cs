@@ -17,6 +17,10 @@ namespace DrawTools
             {
                 components.Dispose();
             }
+            if (disposing && (framePen != null))
+            {
+                framePen.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -217,6 +217,7 @@ namespace DrawTools
                     StringFormat format = new StringFormat();
                     format.Alignment = StringAlignment.Center;
                     gs.DrawString((iMonitor + 1).ToString(), fnt, Brushes.OrangeRed, new RectangleF(136, 140, 32, 32), format);
+                    format.Dispose();
                 }
                 finally
                 {

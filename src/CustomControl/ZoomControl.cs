@@ -397,17 +397,17 @@ namespace DrawTools.CustomControl
                 {
                     textBox1.Select(0, 0);
                 }
-                else if (keyData == (Keys.End | Keys.Control | Keys.RButton | Keys.Space | Keys.MButton | Keys.LButton))
+                else if (keyData == (Keys.Control | Keys.Right))
                 {
                     textBox1.Select(textBox1.TextLength, 0);
                 }
-                else if (keyData == (Keys.Left | Keys.Shift | Keys.Space | Keys.MButton | Keys.LButton))
+                else if (keyData == (Keys.Shift | Keys.Left))
                 {
                     // If the caret is at or left of the selection start, the selection grows one
                     // character to the left; otherwise it shrinks from the right end.
-                    Point captionPos = textBox1.GetCaretXYPosition;
+                    Point caretPos = textBox1.GetCaretXYPosition;
                     Point firstTextPos = textBox1.GetDisplayPos(textBox1.SelectionStart);
-                    if (captionPos.X <= firstTextPos.X)
+                    if (caretPos.X <= firstTextPos.X)
                     {
                         if (textBox1.SelectionStart >= 1)
                         {
@@ -420,13 +420,13 @@ namespace DrawTools.CustomControl
                         textBox1.Select(textBox1.SelectionStart, textBox1.SelectionLength - 1);
                     }
                 }
-                else if (keyData == (Keys.Shift | Keys.Right | Keys.Space | Keys.LButton | Keys.MButton | Keys.RButton))
+                else if (keyData == (Keys.Shift | Keys.Right))
                 {
-                    Point captionPos = textBox1.GetCaretXYPosition;
+                    Point caretPos = textBox1.GetCaretXYPosition;
                     Point firstTextPos = textBox1.GetDisplayPos(textBox1.SelectionStart);
                     // With the caret at the selection start, the selection shrinks from the left;
                     // otherwise it grows one character to the right.
-                    if ((captionPos.X <= firstTextPos.X) && (textBox1.SelectionLength > 0))
+                    if ((caretPos.X <= firstTextPos.X) && (textBox1.SelectionLength > 0))
                     {
                         textBox1.Select(textBox1.SelectionStart + 1, textBox1.SelectionLength - 1);
                         if (textBox1.SelectionLength > 0)

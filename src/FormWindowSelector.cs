@@ -263,7 +263,7 @@ namespace DrawTools
             if (wi.Icon != null)
             {
                 this.imageList_Icon.Images.Add(wi.Icon);
-                this.imageList_Large.Images.Add(wi.iMage);
+                this.imageList_Large.Images.Add(wi.Image);
                 // The icon and the thumbnail are appended together, so this last index points at
                 // the matching image in both lists. That keeps items correct whichever list
                 // DisplayMode assigns to LargeImageList.

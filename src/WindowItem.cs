@@ -40,7 +40,7 @@ namespace DrawTools
             get { return _icon; }
         }
 
-        public Image iMage
+        public Image Image
         {
             get { return _image; }
         }

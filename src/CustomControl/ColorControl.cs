@@ -675,31 +675,31 @@ namespace DrawTools.CustomControl
 
         if (this.radio1.Checked)
         {
-          float width = this.radio1.LinWidth;
+          float width = this.radio1.LineWidth;
         }
         else if (this.radio3.Checked)
         {
-          float width = this.radio3.LinWidth;
+          float width = this.radio3.LineWidth;
         }
         else if (this.radio5.Checked)
         {
-          float width = this.radio5.LinWidth;
+          float width = this.radio5.LineWidth;
         }
         else if (this.radio9.Checked)
         {
-          float width = this.radio9.LinWidth;
+          float width = this.radio9.LineWidth;
         }
         else if (this.radio21.Checked)
         {
-          float width = this.radio21.LinWidth;
+          float width = this.radio21.LineWidth;
         }
         else if (this.radio45.Checked)
         {
-          float width = this.radio45.LinWidth;
+          float width = this.radio45.LineWidth;
         }
         else if (this.radio100.Checked)
         {
-          float width = this.radio100.LinWidth;
+          float width = this.radio100.LineWidth;
         }
 
         this.radio1.CheckedChanged += new EventHandler(this.radio1_CheckedChanged);

@@ -10,7 +10,7 @@ namespace DrawTools.CustomControl
     /// </summary>
     public class LineWidthRadioButton : RadioButton
     {
-        private float _linWidth;
+        private float _lineWidth;
         private Color _lineColor = Color.Black;
 
         /// <summary>
@@ -23,13 +23,13 @@ namespace DrawTools.CustomControl
             this.SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
             this.Size = size;
             this.Margin = Padding.Empty;
-            this._linWidth = width;
+            this._lineWidth = width;
             this.Text = text;
         }
 
-        public float LinWidth
+        public float LineWidth
         {
-            get { return this._linWidth; }
+            get { return this._lineWidth; }
         }
 
         public void UpdateColor(Color color)
@@ -43,14 +43,14 @@ namespace DrawTools.CustomControl
         /// </summary>
         public void UpdateLineWidth(float current)
         {
-            this.Checked = (current == this._linWidth);
+            this.Checked = (current == this._lineWidth);
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             Rectangle client = this.ClientRectangle;
             int textHeight = this.Font.Height;
-            float line = Math.Min(this._linWidth, client.Height - textHeight - 4);
+            float line = Math.Min(this._lineWidth, client.Height - textHeight - 4);
 
             e.Graphics.Clear(this.Checked ? ProfessionalColors.ButtonSelectedHighlight : this.Parent.BackColor);
 

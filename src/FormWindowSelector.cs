@@ -169,19 +169,19 @@ namespace DrawTools
                 gs.Clear(Color.Transparent);
 
                 //Create a Bitmap object the size of the screen   
-                System.Drawing.Rectangle size = System.Windows.Forms.Screen.AllScreens[iMonitor].Bounds;
-                Bitmap fullSize = new Bitmap(size.Width, System.Windows.Forms.Screen.AllScreens[iMonitor].Bounds.Height);
+                System.Drawing.Rectangle bounds = System.Windows.Forms.Screen.AllScreens[iMonitor].Bounds;
+                Bitmap fullSize = new Bitmap(bounds.Width, bounds.Height);
                 //Create a graphics object  
                 Graphics grp = Graphics.FromImage(fullSize);
                 try
                 {
                     //Copy the screen into our graphics object. CopyFromScreen can do this for us  
-                    grp.CopyFromScreen(System.Windows.Forms.Screen.AllScreens[iMonitor].Bounds.Left, System.Windows.Forms.Screen.AllScreens[iMonitor].Bounds.Top, 0, 0, fullSize.Size);
+                    grp.CopyFromScreen(bounds.Left, bounds.Top, 0, 0, fullSize.Size);
                 }
                 finally
                 {
                     if (grp != null)
-                        ((IDisposable)grp).Dispose();
+                        grp.Dispose();
                 }
 
                 // The scale that fits the 172-pixel square while keeping the aspect ratio.
@@ -222,7 +222,7 @@ namespace DrawTools
                 finally
                 {
                     if (fnt != null)
-                        ((IDisposable)fnt).Dispose();
+                        fnt.Dispose();
                 }
 
                 // Clean Up

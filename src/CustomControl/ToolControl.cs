@@ -180,7 +180,7 @@ namespace DrawTools.CustomControl
 
             // The palette becomes the split button's drop-down, so opening the arrow shows it. The
             // button is dereferenced here, so it must not be null.
-            _button.DropDown = (ToolStripDropDown)_toolControlHost;
+            _button.DropDown = _toolControlHost;
 
             _toolControlHost.ChangeRegion = false;
 

@@ -170,7 +170,7 @@ namespace DrawTools.CustomControl
             // This takes effect only when the strip's layout is a table. With Flow layout,
             // wrapping follows the strip's width instead.
             if (this.toolStrip.LayoutSettings is TableLayoutSettings)
-                ((this.toolStrip.LayoutSettings as TableLayoutSettings).ColumnCount) = 4;
+                (this.toolStrip.LayoutSettings as TableLayoutSettings).ColumnCount = 4;
 
             CreateRegion();
 
@@ -248,62 +248,62 @@ namespace DrawTools.CustomControl
             // corner arcs 8 pixels across. For Left, the tip is at (X+1, Y+17), the pointer's base
             // runs from Y+7 to Y+27 at X+8, and the body starts 8 pixels in. Any other Dock value,
             // such as None or Fill, adds no figure and leaves the path empty.
-            GraphicsPath m_path = new GraphicsPath();
+            GraphicsPath path = new GraphicsPath();
 
             if (this._dock == DockStyle.Left)
             {
-                m_path.AddLines(new Point[]{ new Point (rect.X + 8, rect.Y + 27),
+                path.AddLines(new Point[]{ new Point (rect.X + 8, rect.Y + 27),
                                  new Point (rect.X + 1, rect.Y + 17),
                                  new Point (rect.X + 8, rect.Y + 7)});
 
-                m_path.AddArc(rect.X + 8, rect.Y, 8, 8, 180, 90);
-                m_path.AddArc(rect.Right - 8, rect.Y, 8, 8, 270, 90);
-                m_path.AddArc(rect.Right - 8, rect.Bottom - 8, 8, 8, 0, 90);
-                m_path.AddArc(rect.X + 8, rect.Bottom - 8, 8, 8, 90, 90);
+                path.AddArc(rect.X + 8, rect.Y, 8, 8, 180, 90);
+                path.AddArc(rect.Right - 8, rect.Y, 8, 8, 270, 90);
+                path.AddArc(rect.Right - 8, rect.Bottom - 8, 8, 8, 0, 90);
+                path.AddArc(rect.X + 8, rect.Bottom - 8, 8, 8, 90, 90);
             }
             else if (this._dock == DockStyle.Right)
             {
-                m_path.AddArc(rect.X, rect.Y, 8, 8, 180, 90);
+                path.AddArc(rect.X, rect.Y, 8, 8, 180, 90);
                 // The right-hand corners sit at Right-16, leaving the last 8 pixels for the
                 // pointer, whose tip is at Right-1.
-                m_path.AddArc(rect.Right - 16, rect.Y, 8, 8, 270, 90);
+                path.AddArc(rect.Right - 16, rect.Y, 8, 8, 270, 90);
 
-                m_path.AddLines(new Point[]{ new Point (rect.Right - 8, rect.Y + 7),
+                path.AddLines(new Point[]{ new Point (rect.Right - 8, rect.Y + 7),
                                  new Point (rect.Right - 1, rect.Y + 17),
                                  new Point (rect.Right - 8, rect.Y + 27)});
 
-                m_path.AddArc(rect.Right - 16, rect.Bottom - 8, 8, 8, 0, 90);
-                m_path.AddArc(rect.X, rect.Bottom - 8, 8, 8, 90, 90);
+                path.AddArc(rect.Right - 16, rect.Bottom - 8, 8, 8, 0, 90);
+                path.AddArc(rect.X, rect.Bottom - 8, 8, 8, 90, 90);
             }
             else if (this._dock == DockStyle.Top)
             {
                 // The body starts at Y+8, and the pointer rises to its tip at Y+1 between X+7 and
                 // X+27.
-                m_path.AddArc(rect.X, rect.Y + 8, 8, 8, 180, 90);
-                m_path.AddLines(new Point[]{ new Point (rect.X + 7, rect.Y + 8),
+                path.AddArc(rect.X, rect.Y + 8, 8, 8, 180, 90);
+                path.AddLines(new Point[]{ new Point (rect.X + 7, rect.Y + 8),
                                  new Point (rect.X + 17, rect.Y + 1),
                                  new Point (rect.X + 27, rect.Y + 8)});
-                m_path.AddArc(rect.Right - 8, rect.Y + 8, 8, 8, 270, 90);
-                m_path.AddArc(rect.Right - 8, rect.Bottom - 8, 8, 8, 0, 90);
-                m_path.AddArc(rect.X, rect.Bottom - 8, 8, 8, 90, 90);
+                path.AddArc(rect.Right - 8, rect.Y + 8, 8, 8, 270, 90);
+                path.AddArc(rect.Right - 8, rect.Bottom - 8, 8, 8, 0, 90);
+                path.AddArc(rect.X, rect.Bottom - 8, 8, 8, 90, 90);
             }
             else if (this._dock == DockStyle.Bottom)
             {
-                m_path.AddArc(rect.X, rect.Y, 8, 8, 180, 90);
-                m_path.AddArc(rect.Right - 8, rect.Y, 8, 8, 270, 90);
+                path.AddArc(rect.X, rect.Y, 8, 8, 180, 90);
+                path.AddArc(rect.Right - 8, rect.Y, 8, 8, 270, 90);
                 // The bottom corners sit at Bottom-16, leaving 8 pixels below for the pointer tip
                 // at Bottom-1.
-                m_path.AddArc(rect.Right - 8, rect.Bottom - 16, 8, 8, 0, 90);
-                m_path.AddLines(new Point[]{ new Point (rect.X + 27, rect.Bottom - 8),
+                path.AddArc(rect.Right - 8, rect.Bottom - 16, 8, 8, 0, 90);
+                path.AddLines(new Point[]{ new Point (rect.X + 27, rect.Bottom - 8),
                                              new Point (rect.X + 17, rect.Bottom - 1),
                                              new Point (rect.X + 7, rect.Bottom - 8)});
-                m_path.AddArc(rect.X, rect.Bottom - 16, 8, 8, 90, 90);
+                path.AddArc(rect.X, rect.Bottom - 16, 8, 8, 90, 90);
             }
 
             // Joins the last arc back to the first point, so the outline is closed.
-            m_path.CloseFigure();
+            path.CloseFigure();
 
-            return m_path;
+            return path;
         }
 
         /// <summary>

@@ -27,7 +27,7 @@ namespace DrawTools.CustomControl
 
         private ToolStripSplitButton _button;
 
-        private Color _borderColor = Color.FromArgb(128, 128, 128); // gray
+        private Color _borderColor = Color.Gray;
 
         private System.ComponentModel.IContainer components = null;
 
